@@ -4,7 +4,6 @@ using SlimDX.Direct3D9;
 using SlimDX.Windows;
 using SlimDX;
 using System.Threading;
-using GaldeLia.Math;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;

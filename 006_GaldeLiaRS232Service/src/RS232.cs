@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.ComponentModel;
 using System.Threading;
 using System.Text.RegularExpressions;
-using System.Windows.Threading;
 using System.Globalization;
 using MessageBox = GaldeLia.Controls.MessageBox;
 
@@ -66,7 +65,7 @@ namespace GaldeLia.RS232Service
         /// <summary>
         /// The check for exception timer.
         /// </summary>
-        private static DispatcherTimer checkForExceptionTimer;
+        private static System.Windows.Forms.Timer checkForExceptionTimer;
 
         /// <summary>
         /// The name of the help file.
@@ -256,7 +255,7 @@ namespace GaldeLia.RS232Service
         /// Gets or sets the check for exception timer.
         /// </summary>
         /// <value>The check for exception timer.</value>
-        private static DispatcherTimer CheckForExceptionTimer
+        private static System.Windows.Forms.Timer CheckForExceptionTimer
         {
             get
             {
@@ -355,7 +354,7 @@ namespace GaldeLia.RS232Service
         {
             // A new timer is created on every transfer. Only the latest one is reachable for the
             // Stop call after the dialog closes.
-            CheckForExceptionTimer = new DispatcherTimer();
+            CheckForExceptionTimer = new System.Windows.Forms.Timer();
             CheckForExceptionTimer.Tick += delegate(Object sender, EventArgs e)
             {
                 // Do we have an exception?
@@ -383,7 +382,7 @@ namespace GaldeLia.RS232Service
                 }
             };
             // 200 ms gives a poll rate of five checks a second.
-            CheckForExceptionTimer.Interval = new TimeSpan(0, 0, 0, 0, 200);
+            CheckForExceptionTimer.Interval = 200;
             CheckForExceptionTimer.Start();
         }
 

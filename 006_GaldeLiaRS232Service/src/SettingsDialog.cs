@@ -16,8 +16,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using GaldeLia.Controls;
-using GaldeLia.IO.Ports;
 using GaldeLia.RS232Service.Enums;
+using MessageBox = GaldeLia.Controls.MessageBox;
 
 #endregion Using directives
 
