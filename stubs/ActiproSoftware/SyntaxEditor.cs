@@ -259,6 +259,7 @@ namespace ActiproSoftware.SyntaxEditor
         private int lastMatchStart = -1;
         private int lastMatchLength;
         private int searchStartOffset;
+        private bool wrappedSinceStart;
         private int rangeStart;
         private int rangeEnd;
 
@@ -370,6 +371,7 @@ namespace ActiproSoftware.SyntaxEditor
                 rangeEnd = editor.Text.Length;
             }
             searchStartOffset = options.SearchUp ? editor.SelectionStart : editor.SelectionStart + editor.SelectionLength;
+            wrappedSinceStart = false;
         }
 
         private FindReplaceResultSet FindNext(FindReplaceOptions options, bool replaced)
@@ -417,9 +419,13 @@ namespace ActiproSoftware.SyntaxEditor
                 }
             }
 
-            bool pastStart = wrapped && (options.SearchUp
+            // The search is past its start once it has gone round the end of the text and reaches
+            // the offset where it began, or goes round a second time.
+            bool beyondStart = options.SearchUp
                 ? found.Index + found.Length <= searchStartOffset
-                : found.Index >= searchStartOffset);
+                : found.Index >= searchStartOffset;
+            bool pastStart = (wrappedSinceStart && wrapped) || ((wrappedSinceStart || wrapped) && beyondStart);
+            wrappedSinceStart |= wrapped;
 
             editor.Select(found.Index, found.Length);
             editor.ScrollToCaret();
@@ -429,6 +435,7 @@ namespace ActiproSoftware.SyntaxEditor
             {
                 // The search has come round: the next one starts afresh from here.
                 searchStartOffset = options.SearchUp ? found.Index : found.Index + found.Length;
+                wrappedSinceStart = false;
             }
             return new FindReplaceResultSet(1, pastStart, wrapped, replaced);
         }

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// WinForms under Mono keeps one message queue a thread: the tests that show windows run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GaldeLiaTests
+{
+    /// <summary>
+    /// Drives WinForms controls as a user would, and answers the modal windows (message boxes and
+    /// dialogs) that a job shows, from a timer on the test's own message loop.
+    /// </summary>
+    internal sealed class Ui : IDisposable
+    {
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly Timer timer = new Timer();
+        private readonly List<Func<Form, bool>> handlers = new List<Func<Form, bool>>();
+        private readonly List<string> messages = new List<string>();
+
+        /// <summary>Starts watching for modal windows.</summary>
+        public Ui()
+        {
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                Answer();
+                timer.Start();
+            };
+            timer.Start();
+        }
+
+        /// <summary>Gets the texts of the message boxes answered so far.</summary>
+        public List<string> Messages
+        {
+            get { return messages; }
+        }
+
+        /// <summary>What a message box gets as its answer.</summary>
+        public DialogResult MessageBoxAnswer { get; set; } = DialogResult.OK;
+
+        /// <summary>Acts once on the next open window of the type (it may close it).</summary>
+        public void When<TForm>(Action<TForm> action) where TForm : Form
+        {
+            handlers.Add(form =>
+            {
+                TForm match = form as TForm;
+                if (match == null || !match.Visible)
+                {
+                    return false;
+                }
+                action(match);
+                return true;
+            });
+        }
+
+        /// <summary>Gets a field of a control or dialog by name.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Members | BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Calls a method of an object by name.</summary>
+        public static object Call(object owner, string name, params object[] arguments)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethods(Members | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(candidate => candidate.Name == name && candidate.GetParameters().Length == arguments.Length);
+                if (method != null)
+                {
+                    try
+                    {
+                        return method.Invoke(owner, arguments);
+                    }
+                    catch (TargetInvocationException exception)
+                    {
+                        throw exception.InnerException;
+                    }
+                }
+            }
+            throw new MissingMethodException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Presses and releases a key on a control.</summary>
+        public static KeyEventArgs Press(Control control, Keys key)
+        {
+            KeyEventArgs down = new KeyEventArgs(key);
+            Call(control, "OnKeyDown", down);
+            Call(control, "OnKeyUp", new KeyEventArgs(key));
+            return down;
+        }
+
+        /// <summary>Validates a control, as leaving it does.</summary>
+        public static void Validate(Control control)
+        {
+            Call(control, "OnValidating", new CancelEventArgs());
+        }
+
+        /// <summary>Shows a form and lets it settle.</summary>
+        public static void Show(Form form)
+        {
+            form.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>Runs the message loop until the condition holds or the time runs out.</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>Stops watching.</summary>
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+
+        private void Answer()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add(Field<string>(form, "msgbox_text"));
+                    form.DialogResult = MessageBoxAnswer;
+                    return;
+                }
+                Func<Form, bool> handler = handlers.FirstOrDefault(candidate => candidate(form));
+                if (handler != null)
+                {
+                    handlers.Remove(handler);
+                    return;
+                }
+            }
+        }
+    }
+}
