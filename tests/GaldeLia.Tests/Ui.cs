@@ -21,6 +21,8 @@ namespace GaldeLiaTests
         private readonly Timer timer = new Timer();
         private readonly List<Func<Form, bool>> handlers = new List<Func<Form, bool>>();
         private readonly List<string> messages = new List<string>();
+        private readonly DateTime deadline = DateTime.Now.AddSeconds(30);
+        private Exception failure;
 
         /// <summary>Starts watching for modal windows.</summary>
         public Ui()
@@ -29,8 +31,20 @@ namespace GaldeLiaTests
             timer.Tick += delegate
             {
                 timer.Stop();
-                Answer();
-                timer.Start();
+                try
+                {
+                    Answer();
+                }
+                catch (Exception exception)
+                {
+                    // A failed step ends the job: its windows close and the failure is kept for AssertDone.
+                    failure = failure ?? exception;
+                    CloseModalWindows();
+                }
+                finally
+                {
+                    timer.Start();
+                }
             };
             timer.Start();
         }
@@ -44,7 +58,17 @@ namespace GaldeLiaTests
         /// <summary>What a message box gets as its answer.</summary>
         public DialogResult MessageBoxAnswer { get; set; } = DialogResult.OK;
 
-        /// <summary>Acts once on the next open window of the type (it may close it).</summary>
+        /// <summary>Checks that every step given to <see cref="When"/> has run and none failed.</summary>
+        public void AssertDone()
+        {
+            if (failure != null)
+            {
+                throw new Exception("A step failed: " + failure.Message, failure);
+            }
+            Assert.Empty(handlers);
+        }
+
+        /// <summary>Acts once on an open window of the type, after the steps given before (it may close it).</summary>
         public void When<TForm>(Action<TForm> action) where TForm : Form
         {
             handlers.Add(form =>
@@ -95,6 +119,12 @@ namespace GaldeLiaTests
             throw new MissingMethodException(owner.GetType().Name, name);
         }
 
+        /// <summary>Clicks a button once the current step has returned, as a user's click would come.</summary>
+        public static void ClickLater(Button button)
+        {
+            button.BeginInvoke((MethodInvoker)button.PerformClick);
+        }
+
         /// <summary>Presses and releases a key on a control.</summary>
         public static KeyEventArgs Press(Control control, Keys key)
         {
@@ -140,22 +170,38 @@ namespace GaldeLiaTests
             timer.Dispose();
         }
 
+        private static void CloseModalWindows()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToArray())
+            {
+                form.DialogResult = DialogResult.Abort;
+            }
+        }
+
         private void Answer()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            if (DateTime.Now > deadline)
             {
-                if (form.GetType().Name == "MessageBoxForm")
-                {
-                    messages.Add(Field<string>(form, "msgbox_text"));
-                    form.DialogResult = MessageBoxAnswer;
-                    return;
-                }
-                Func<Form, bool> handler = handlers.FirstOrDefault(candidate => candidate(form));
-                if (handler != null)
-                {
-                    handlers.Remove(handler);
-                    return;
-                }
+                // A step that never found its window: close the modal windows so the test fails
+                // instead of waiting for ever.
+                CloseModalWindows();
+                return;
+            }
+            // Only the window on top (the last one open) is acted on, as a user could only reach that one.
+            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Visible);
+            if (top == null)
+            {
+                return;
+            }
+            if (top.GetType().Name == "MessageBoxForm")
+            {
+                messages.Add(Field<string>(top, "msgbox_text"));
+                top.DialogResult = MessageBoxAnswer;
+                return;
+            }
+            if (handlers.Count > 0 && handlers[0](top))
+            {
+                handlers.RemoveAt(0);
             }
         }
     }
