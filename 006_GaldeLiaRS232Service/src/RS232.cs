@@ -426,7 +426,7 @@ namespace GaldeLia.RS232Service
         public static String GetCharacters(String arrowedCharacters)
         {
             // Create the regular expression.
-            MatchCollection characters = Regex.Matches(arrowedCharacters, "<[0-1][0-2][0-7]>|<[0-9][0-9]>|<[0-9]>");
+            MatchCollection characters = Regex.Matches(arrowedCharacters, "<0[0-9][0-9]>|<1[0-1][0-9]>|<12[0-7]>|<[0-9][0-9]>|<[0-9]>");
 
             // Get the result of converting the characters to text.
             String result = String.Empty;
@@ -434,7 +434,7 @@ namespace GaldeLia.RS232Service
             CultureInfo culture = new CultureInfo("en-GB");
             // Each match is a decimal code in angle brackets. For example, "<13><10>" becomes a
             // carriage return followed by a line feed, and text outside the brackets is dropped.
-            // The first pattern covers 000 to 127, and shorter forms cover one or two digits.
+            // The three-digit patterns cover 000 to 127, and shorter forms cover one or two digits.
             for (int counter = 0; counter < characters.Count; counter++)
             {
                 // Get the character.

@@ -181,7 +181,8 @@ namespace GaldeLiaTests
         {
             Assert.Equal("\r\n", RS232.GetCharacters("<13><10>"));
             Assert.Equal("A\t\a", RS232.GetCharacters("x<65> <9>y<007>"));
-            Assert.Equal("", RS232.GetCharacters("CR LF"));
+            Assert.Equal("lw\x7f", RS232.GetCharacters("<108><119><127>"));
+            Assert.Equal("", RS232.GetCharacters("CR LF <128>"));
         }
     }
 }
