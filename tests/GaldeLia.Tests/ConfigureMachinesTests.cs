@@ -177,6 +177,34 @@ namespace GaldeLiaTests
         }
 
         [Fact]
+        public void HelpOpensTheGivenPageOfTheHelpFile()
+        {
+            // Mono's Help.ShowHelp starts the viewer that MONO_HELP_VIEWER names with "file::/page".
+            string viewer = System.IO.Path.GetTempFileName();
+            string opened = viewer + ".opened";
+            System.IO.File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            string before = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            try
+            {
+                using (SettingsDialog dialog = new SettingsDialog("help.chm", "RS232.html"))
+                {
+                    Ui.Show(dialog);
+                    Ui.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "helpSimpleButton").PerformClick();
+                    Assert.True(Ui.WaitFor(() => System.IO.File.Exists(opened) && new System.IO.FileInfo(opened).Length > 0, 5000));
+                    Assert.Equal("help.chm::/RS232.html", System.IO.File.ReadAllText(opened).Trim());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", before);
+                System.IO.File.Delete(viewer);
+                System.IO.File.Delete(opened);
+            }
+        }
+
+        [Fact]
         public void GetCharactersTurnsBracketedCodesIntoCharactersAndDropsTheRest()
         {
             Assert.Equal("\r\n", RS232.GetCharacters("<13><10>"));
