@@ -28,9 +28,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines
     {
         /// <summary>The drop-down arrow of a combo box.</summary>
-        Combo,
-        /// <summary>An ellipsis button.</summary>
-        Ellipsis
+        Combo
     }
 
     /// <summary>How the text box of an editor may be used.</summary>
@@ -39,9 +37,7 @@ namespace DevExpress.XtraEditors.Controls
         /// <summary>Text can be typed.</summary>
         Standard,
         /// <summary>Values can only be picked, not typed.</summary>
-        DisableTextEditor,
-        /// <summary>The text box is hidden.</summary>
-        HideTextEditor
+        DisableTextEditor
     }
 
     /// <summary>A button shown in an editor.</summary>

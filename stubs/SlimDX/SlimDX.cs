@@ -144,9 +144,7 @@ namespace SlimDX.Direct3D9
     public enum DeviceType
     {
         /// <summary>Hardware rasterization.</summary>
-        Hardware = 1,
-        /// <summary>Reference rasterizer.</summary>
-        Reference = 2
+        Hardware = 1
     }
 
     /// <summary>How a device is created.</summary>
@@ -225,9 +223,7 @@ namespace SlimDX.Direct3D9
     public enum PresentInterval
     {
         /// <summary>At once.</summary>
-        Immediate = -2147483648,
-        /// <summary>The default.</summary>
-        Default = 0
+        Immediate = -2147483648
     }
 
     /// <summary>Well-known results.</summary>
@@ -278,14 +274,10 @@ namespace SlimDX.Direct3D9
     public struct DisplayMode
     {
         private readonly Format format;
-        private readonly int width;
-        private readonly int height;
 
-        internal DisplayMode(Format format, int width, int height)
+        internal DisplayMode(Format format)
         {
             this.format = format;
-            this.width = width;
-            this.height = height;
         }
 
         /// <summary>Gets the format.</summary>
@@ -293,31 +285,18 @@ namespace SlimDX.Direct3D9
         {
             get { return format; }
         }
-
-        /// <summary>Gets the width.</summary>
-        public int Width
-        {
-            get { return width; }
-        }
-
-        /// <summary>Gets the height.</summary>
-        public int Height
-        {
-            get { return height; }
-        }
     }
 
     /// <summary>The one adapter: the display this program runs on.</summary>
     public class AdapterInformation
     {
-        /// <summary>Gets the current display mode: the primary screen's size, and its colour depth as a format.</summary>
+        /// <summary>Gets the current display mode: the primary screen's colour depth as a format.</summary>
         public DisplayMode CurrentDisplayMode
         {
             get
             {
-                Screen screen = Screen.PrimaryScreen;
                 Format format;
-                switch (screen.BitsPerPixel)
+                switch (Screen.PrimaryScreen.BitsPerPixel)
                 {
                     case 32:
                     case 24:
@@ -333,7 +312,7 @@ namespace SlimDX.Direct3D9
                         format = Format.Unknown;
                         break;
                 }
-                return new DisplayMode(format, screen.Bounds.Width, screen.Bounds.Height);
+                return new DisplayMode(format);
             }
         }
     }
