@@ -715,8 +715,22 @@ namespace GaldeLia.RS232Service
             // Go through the processes.
             foreach (Process process in processes)
             {
+                // Reading the name can throw if the process exits between the list and this
+                // call.
+                String processName;
+                try
+                {
+                    processName = process.ProcessName;
+                }
+                catch (InvalidOperationException)
+                {
+                    // The process has already exited, so it is not an old communications
+                    // process that is still running; pass it over.
+                    continue;
+                }
+
                 // Kill the process if its an old communications process.
-                if (process.ProcessName == "GaldeLia.IO.SerialCommunications")
+                if (processName == "GaldeLia.IO.SerialCommunications")
                 {
                     // Warn the user.
                     if (MessageBox.Show(String.Format(System.Globalization.CultureInfo.CurrentCulture, 
