@@ -142,6 +142,8 @@ namespace GaldeLiaTests
             using (Ui ui = new Ui())
             {
                 Ui.Show(form);
+                // RS232 makes its folder when first used; this test may be the first.
+                Directory.CreateDirectory(Files.TempRS232Directory);
                 Files.CreateFile(Files.ExceptionBufferEmpty);
                 MethodInfo check = typeof(RS232).GetMethod("CheckForException", BindingFlags.Static | BindingFlags.NonPublic);
                 check.Invoke(null, null);
