@@ -24,37 +24,30 @@ namespace ArcExample
                 numbers[index] = double.Parse(args[index + 1], CultureInfo.InvariantCulture);
             }
 
-            double radius, incrementalCentreX, incrementalCentreY, startPointAngle, endPointAngle;
-            bool helical;
             if (args[0] == "cw")
             {
                 CWInterpolationEventArgs arc = new CWInterpolationEventArgs(numbers[0], numbers[1], numbers[2], numbers[3],
                     numbers[4], numbers[5], numbers[6], numbers[7], numbers[8], null);
-                radius = arc.Radius;
-                incrementalCentreX = arc.IncrementalCentreX;
-                incrementalCentreY = arc.IncrementalCentreY;
-                helical = arc.Helical;
-                startPointAngle = arc.StartPointAngle;
-                endPointAngle = arc.EndPointAngle;
+                Print(arc.Radius, arc.IncrementalCentreX, arc.IncrementalCentreY, arc.Helical, arc.StartPointAngle, arc.EndPointAngle);
             }
             else
             {
                 CCWInterpolationEventArgs arc = new CCWInterpolationEventArgs(numbers[0], numbers[1], numbers[2], numbers[3],
                     numbers[4], numbers[5], numbers[6], numbers[7], numbers[8], null);
-                radius = arc.Radius;
-                incrementalCentreX = arc.IncrementalCentreX;
-                incrementalCentreY = arc.IncrementalCentreY;
-                helical = arc.Helical;
-                startPointAngle = arc.StartPointAngle;
-                endPointAngle = arc.EndPointAngle;
+                Print(arc.Radius, arc.IncrementalCentreX, arc.IncrementalCentreY, arc.Helical, arc.StartPointAngle, arc.EndPointAngle);
             }
 
+            return 0;
+        }
+
+        private static void Print(double radius, double incrementalCentreX, double incrementalCentreY, bool helical,
+            double startPointAngle, double endPointAngle)
+        {
             Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "radius: {0}", radius));
             Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "incremental centre: I{0} J{1}", incrementalCentreX, incrementalCentreY));
             Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "helical: {0}", helical));
             Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "start angle: {0}", startPointAngle));
             Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "end angle: {0}", endPointAngle));
-            return 0;
         }
     }
 }

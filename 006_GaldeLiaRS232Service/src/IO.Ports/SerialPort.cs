@@ -85,97 +85,22 @@ namespace GaldeLia.IO.Ports
         /// <summary>Gets or sets the parity.</summary>
         public Parity Parity
         {
-            get
-            {
-                switch (port.Parity)
-                {
-                    case System.IO.Ports.Parity.Odd:
-                        return Parity.Odd;
-                    case System.IO.Ports.Parity.Even:
-                        return Parity.Even;
-                    default:
-                        return Parity.None;
-                }
-            }
-            set
-            {
-                switch (value)
-                {
-                    case Parity.Odd:
-                        port.Parity = System.IO.Ports.Parity.Odd;
-                        break;
-                    case Parity.Even:
-                        port.Parity = System.IO.Ports.Parity.Even;
-                        break;
-                    default:
-                        port.Parity = System.IO.Ports.Parity.None;
-                        break;
-                }
-            }
+            get { return (Parity)Enum.Parse(typeof(Parity), port.Parity.ToString()); }
+            set { port.Parity = (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), value.ToString()); }
         }
 
         /// <summary>Gets or sets the stop bits.</summary>
         public StopBits StopBits
         {
-            get
-            {
-                switch (port.StopBits)
-                {
-                    case System.IO.Ports.StopBits.OnePointFive:
-                        return StopBits.OnePointFive;
-                    case System.IO.Ports.StopBits.Two:
-                        return StopBits.Two;
-                    default:
-                        return StopBits.One;
-                }
-            }
-            set
-            {
-                switch (value)
-                {
-                    case StopBits.OnePointFive:
-                        port.StopBits = System.IO.Ports.StopBits.OnePointFive;
-                        break;
-                    case StopBits.Two:
-                        port.StopBits = System.IO.Ports.StopBits.Two;
-                        break;
-                    default:
-                        port.StopBits = System.IO.Ports.StopBits.One;
-                        break;
-                }
-            }
+            get { return (StopBits)Enum.Parse(typeof(StopBits), port.StopBits.ToString()); }
+            set { port.StopBits = (System.IO.Ports.StopBits)Enum.Parse(typeof(System.IO.Ports.StopBits), value.ToString()); }
         }
 
         /// <summary>Gets or sets the flow control.</summary>
         public Handshake Handshake
         {
-            get
-            {
-                switch (port.Handshake)
-                {
-                    case System.IO.Ports.Handshake.XOnXOff:
-                        return Handshake.XOnXOff;
-                    case System.IO.Ports.Handshake.RequestToSend:
-                        return Handshake.RequestToSend;
-                    default:
-                        return Handshake.None;
-                }
-            }
-            set
-            {
-                switch (value)
-                {
-                    case Handshake.XOnXOff:
-                        port.Handshake = System.IO.Ports.Handshake.XOnXOff;
-                        break;
-                    case Handshake.RequestToSend:
-                        port.Handshake = System.IO.Ports.Handshake.RequestToSend;
-                        break;
-                    default:
-                        port.Handshake = System.IO.Ports.Handshake.None;
-                        break;
-                }
-            }
+            get { return (Handshake)Enum.Parse(typeof(Handshake), port.Handshake.ToString()); }
+            set { port.Handshake = (System.IO.Ports.Handshake)Enum.Parse(typeof(System.IO.Ports.Handshake), value.ToString()); }
         }
 
         /// <summary>Gets or sets a value indicating whether Request to Send is raised.</summary>
