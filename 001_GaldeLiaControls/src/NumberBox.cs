@@ -33,6 +33,7 @@ namespace GaldeLia.Controls
         private ErrorIconAlignment numberBoxIconAlignmentOnErrorProvider;
         private NumberBox setFocusOnEnter;
         private SimpleButton pushButtonOnEnter;
+        private bool isValidating;
 
         #endregion private class fields
 
@@ -68,6 +69,16 @@ namespace GaldeLia.Controls
         {
             get { return errorProvider; }
             set { errorProvider = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets whether the box is being validated, as when focus leaves it. Focus is not
+        /// set from validation.
+        /// </summary>
+        private bool IsValidating
+        {
+            get { return isValidating; }
+            set { isValidating = value; }
         }
 
         #endregion private class properties
@@ -731,8 +742,9 @@ namespace GaldeLia.Controls
             string errorMessage = string.Empty;
             double result = 0;
 
-            // On failure, focus is kept in the box with the text selected so the user can correct
-            // it. On success, the text is rewritten from Value as the formatted result.
+            // On failure, the text is selected and, unless the box is being validated, focus is
+            // kept in it so the user can correct it. On success, the text is rewritten from Value
+            // as the formatted result.
             if (EvaluateExpression(Text, ref result, ref errorMessage))
             {
                 if (ErrorProvider == null)
@@ -741,7 +753,10 @@ namespace GaldeLia.Controls
                 }
                 Error = errorMessage;
                 SelectAll();
-                base.Focus();
+                if (!IsValidating)
+                {
+                    base.Focus();
+                }
                 return true;
             }
             else
@@ -837,8 +852,10 @@ namespace GaldeLia.Controls
         protected override void OnValidating(CancelEventArgs e)
         {
             // The Cancel flag is never set, so focus is still allowed to leave a box that holds an
-            // error. Only the error icon marks the problem.
+            // error. Only the error icon marks the problem, and focus is not set back to the box.
+            IsValidating = true;
             Evaluate();
+            IsValidating = false;
             base.OnValidating(e);
         }
 
@@ -882,6 +899,19 @@ namespace GaldeLia.Controls
                     }
                 }
             base.OnKeyDown(e);
+        }
+
+        /// <summary>
+        /// Releases the error provider with the box.
+        /// </summary>
+        /// <param name="disposing">true if disposing managed resources</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ErrorProvider != null)
+            {
+                ErrorProvider.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #endregion overridden methods
     }

@@ -37,6 +37,7 @@ namespace GaldeLia.Controls
 		private ImageList imageList;
 		private TableLayoutPanel findReplaceTableLayoutPanel;
 		private TableLayoutPanel findWhatTableLayoutPanel;
+		private ContextMenu wildCardsContextMenu;
 
 		public SyntaxEditorFindReplace(ActiproSoftware.SyntaxEditor.SyntaxEditor syntaxEditor, bool searchHiddenText)
 		{
@@ -48,9 +49,10 @@ namespace GaldeLia.Controls
 			if (syntaxEditor == null) throw new ArgumentNullException("syntaxEditor");
 			this.SyntaxEditor = syntaxEditor;
 			this.Options = new FindReplaceOptions();
-			// This sets only visibility. The box is checked by default, and SetFindReplaceOptions
-			// reads Checked whether or not it is shown.
+			// The box is checked by default; without hidden-text search it is hidden and
+			// unchecked, as SetFindReplaceOptions reads Checked whether or not it is shown.
 			this.searchHiddenCheckEdit.Visible = searchHiddenText;
+			this.searchHiddenCheckEdit.Checked = searchHiddenText;
 
 		}
 
@@ -180,9 +182,11 @@ namespace GaldeLia.Controls
 
 		private void wildCardsButton_Click(object sender, System.EventArgs e)
 		{
-			// A new menu is built on every click, and each item inserts its token into the find
-			// box.
+			// A new menu is built on every click, and the one of the click before is released.
+			// Each item inserts its token into the find box.
+			if (this.wildCardsContextMenu != null) this.wildCardsContextMenu.Dispose();
 			ContextMenu contextMenu = new ContextMenu();
+			this.wildCardsContextMenu = contextMenu;
 
 			MenuItem anyString = new MenuItem(ControlStrings.ZeroMoreCharacter);
 			anyString.Click += new EventHandler(menuItem1_Click);
@@ -239,11 +243,13 @@ namespace GaldeLia.Controls
 		private void closeSimpleButton_Click(object sender, System.EventArgs e)
 		{ this.Close(); }
 
-		protected override void OnClosing(CancelEventArgs e)
+		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
-			base.OnClosing (e);
-			// Closing is always cancelled and the form hidden instead, so fields, options and
-			// typed text survive until the next time it is shown.
+			base.OnFormClosing (e);
+			// Closing by the user is cancelled and the form hidden instead, so fields, options and
+			// typed text survive until the next time it is shown. Closing with the owner form or
+			// the application goes ahead.
+			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
 
 			// Activate the owner form first or it may become confused
@@ -264,6 +270,7 @@ namespace GaldeLia.Controls
 			if( disposing )
 			{
 				if(components != null) components.Dispose();
+				if(wildCardsContextMenu != null) wildCardsContextMenu.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -70,7 +70,11 @@ namespace GaldeLia.Controls
                 MessageBox.Show(ControlStrings.PleaseEnterValidNumber, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            // Reached only when the text parsed as a number outside 1 to Lines.Count.
+            catch (OverflowException)
+            {
+                // A number too large for an int is out of range as well.
+            }
+            // Reached when the text is a number outside 1 to Lines.Count.
             MessageBox.Show(ControlStrings.PleaseEnterNumberRange, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }

@@ -175,6 +175,11 @@ namespace GaldeLiaTests
 
                 bad.Text = "x";
                 Assert.True(NumberBox.EvaluateNumberBoxes(form));
+                Assert.True(bad.Focused);
+                later.Focus();
+                form.ValidateChildren();
+                Assert.Equal("Invalid character 'x'.", Error(bad));
+                Assert.True(later.Focused);
                 NumberBox.ClearAllErrors(form);
                 Assert.Equal("", Error(bad));
             }

@@ -165,6 +165,11 @@ namespace GaldeLiaTests
                 f.Dialog.Show();
                 Application.DoEvents();
                 Assert.Equal("G01", findWhat.Text);
+
+                System.ComponentModel.CancelEventArgs exit = new System.ComponentModel.CancelEventArgs();
+                Application.Exit(exit);
+                Assert.False(exit.Cancel);
+                Assert.True(f.Dialog.IsDisposed);
             }
         }
 
@@ -188,14 +193,15 @@ namespace GaldeLiaTests
                     Assert.Equal("Line number (1 - 4):", Ui.Field<Label>(dialog, "lineNumberLabel").Text);
 
                     DevExpress.XtraEditors.SimpleButton ok = Ui.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "oKSimpleButton");
-                    foreach (string entry in new[] { "", "three", "5", "0" })
+                    foreach (string entry in new[] { "", "three", "5", "0", "99999999999" })
                     {
                         line.Text = entry;
                         ok.PerformClick();
                         Application.DoEvents();
                     }
                     Assert.Equal(new[] { "Please enter a valid line number.", "Please enter a valid line number.",
-                        "Please enter a line number within the range shown.", "Please enter a line number within the range shown." },
+                        "Please enter a line number within the range shown.", "Please enter a line number within the range shown.",
+                        "Please enter a line number within the range shown." },
                         ui.Messages.ToArray());
                     Assert.True(dialog.Visible);
 
