@@ -612,12 +612,20 @@ namespace GaldeLia.Controls.SlimDX
                     // what was drawn before shows through.
                     Device.Clear(ClearFlags.ZBuffer, (Color4)Color.White, 1.0f, 0);
                     InScene = true;
-                    Device.BeginScene();
+                    // The flag is cleared even when the scene fails, so a lost device or a
+                    // failing Paint handler does not stop every panel from drawing again.
+                    try
+                    {
+                        Device.BeginScene();
 
-                    base.OnPaint(e);
+                        base.OnPaint(e);
 
-                    Device.EndScene();
-                    InScene = false;
+                        Device.EndScene();
+                    }
+                    finally
+                    {
+                        InScene = false;
+                    }
                 }
                 else if (DesignMode)
                 {

@@ -76,6 +76,17 @@ namespace GaldeLiaTests
                     Direct3DControl.DeviceReset -= onReset;
                 }
 
+                PaintEventHandler failing = delegate { throw new Direct3D9Exception("The draw call failed."); };
+                first.Paint += failing;
+                using (Graphics graphics = first.CreateGraphics())
+                {
+                    Assert.Throws<Direct3D9Exception>(() => Ui.Call(first, "OnPaint", new PaintEventArgs(graphics, first.ClientRectangle)));
+                }
+                first.Paint -= failing;
+                paintedInScene = false;
+                first.Refresh();
+                Assert.True(paintedInScene);
+
                 int subscribers = Subscribers("DeviceLost");
                 second.Dispose();
                 Assert.Equal(subscribers - 1, Subscribers("DeviceLost"));
