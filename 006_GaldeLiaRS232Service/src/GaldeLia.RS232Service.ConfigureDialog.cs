@@ -186,10 +186,14 @@ namespace GaldeLia.RS232Service
                     dialog.Text = "Settings - Editing";
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        // The old entry is deleted and a new one is created, so a changed name in
-                        // the text box renames the machine as well as updating its settings.
-                        RS232.DeleteMachine(machine);
+                        // The new entry is saved first, and the old one is deleted only once the
+                        // machine is stored under its new name, so a changed name in the text box
+                        // renames the machine and a failed save keeps the old settings.
                         RS232.CreateMachine(dialog.machineNameFileNameTextEdit.Text, dialog.Configuration);
+                        if (dialog.machineNameFileNameTextEdit.Text != machine && RS232.Machines.Contains(dialog.machineNameFileNameTextEdit.Text))
+                        {
+                            RS232.DeleteMachine(machine);
+                        }
                         this.PopulateMachinesList(dialog.machineNameFileNameTextEdit.Text);
                     }
                 }

@@ -514,8 +514,11 @@ namespace GaldeLia.RS232Service
             // Purge the files.
             PurgeFiles();
 
-            // Dump the current machine configuration to disk.
-            CopyConfiguration(selectedMachine);
+            // Dump the current machine configuration to disk; without it there is no transfer.
+            if (!CopyConfiguration(selectedMachine))
+            {
+                return;
+            }
 
             // Check for space sending.
             if (!config.SendSpaces)
@@ -593,8 +596,9 @@ namespace GaldeLia.RS232Service
             // Send.
             if (SendingBackgroundWorker.IsBusy)
             {
-                // Returning here leaves the helper process and exception timer started above still
-                // running. Only the dialog is skipped.
+                // The helper process and exception timer started above are stopped again, and
+                // the dialog is skipped.
+                StopCommsProcess();
                 MessageBox.Show(RS232ServiceStrings.AlreadySending, Application.ProductName, 
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -705,6 +709,23 @@ namespace GaldeLia.RS232Service
         }
 
         /// <summary>
+        /// Stops the exception timer and the comms process that a transfer started while another
+        /// transfer was still running.
+        /// </summary>
+        private static void StopCommsProcess()
+        {
+            CheckForExceptionTimer.Stop();
+            try
+            {
+                SerialCommunicationsProcess.Kill();
+            }
+            catch (InvalidOperationException)
+            {
+                // The process has already exited.
+            }
+        }
+
+        /// <summary>
         /// Kills the existing processes.
         /// </summary>
         private static void KillExistingProcesses()
@@ -780,8 +801,11 @@ namespace GaldeLia.RS232Service
             // Purge the files.
             PurgeFiles();
 
-            // Dump the current machine configuration to disk.
-            CopyConfiguration(selectedMachine);
+            // Dump the current machine configuration to disk; without it there is no transfer.
+            if (!CopyConfiguration(selectedMachine))
+            {
+                return;
+            }
 
             // Create the communications process.
             CreateCommsProcess(RECIEVE_FROM_MACHINE);
@@ -798,6 +822,7 @@ namespace GaldeLia.RS232Service
             // Receive.
             if (ReceivingBackgroundWorker.IsBusy)
             {
+                StopCommsProcess();
                 MessageBox.Show(RS232ServiceStrings.AlreadyReceiving, Application.ProductName, 
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -819,15 +844,17 @@ namespace GaldeLia.RS232Service
         /// Copies the configuration.
         /// </summary>
         /// <param name="selectedMachine">The selected machine.</param>
-        private static void CopyConfiguration(String selectedMachine)
+        /// <returns>true if the configuration was copied.</returns>
+        private static bool CopyConfiguration(String selectedMachine)
         {
             // Copy the current configuration, this is to be used by both the send and
             // receive operations.
             try
             {
-                // Overwrites the working copy. On failure only a message is shown, and the
-                // transfer continues with whatever Configuration.xml already holds.
+                // Overwrites the working copy. On failure a message is shown, and the transfer
+                // does not start with whatever Configuration.xml already holds.
                 File.Copy(Path.Combine(Rs232Directory, selectedMachine) + ".xml", Files.Configuration, true);
+                return true;
             }
             catch (UnauthorizedAccessException exception)
             {
@@ -843,6 +870,7 @@ namespace GaldeLia.RS232Service
                     exception.Message), Application.ProductName, MessageBoxButtons.OK, 
                     MessageBoxIcon.Hand);
             }
+            return false;
         }
 
         /// <summary>

@@ -52,7 +52,12 @@ namespace GaldeLiaTests
             string existing = Unique("Lathe");
             string created = Unique("Mill");
             string renamed = created + "-renamed";
+            string blocked = created + "-blocked";
             RS232.CreateMachine(existing, Sample("/dev/ttyGone"));
+            // A folder where the machine's file would go makes saving under that name fail.
+            string store = (string)typeof(RS232).GetProperty("Rs232Directory",
+                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null, null);
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(store, blocked + ".xml"));
 
             using (Ui ui = new Ui())
             {
@@ -79,6 +84,18 @@ namespace GaldeLiaTests
                 {
                     ListBoxControl list = Ui.Field<ListBoxControl>(dialog, "machinesListBoxControl");
                     Assert.Equal(created, list.SelectedItem);
+                    Ui.ClickLater(Ui.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "editSimpleButton"));
+                });
+                ui.When<SettingsDialog>(dialog =>
+                {
+                    dialog.machineNameFileNameTextEdit.Text = blocked;
+                    Ui.ClickLater(Ui.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "oKSimpleButton"));
+                });
+                ui.When<ConfigureDialog>(dialog =>
+                {
+                    ListBoxControl list = Ui.Field<ListBoxControl>(dialog, "machinesListBoxControl");
+                    Assert.Contains(created, list.Items.Cast<string>());
+                    list.SelectedItem = created;
                     Ui.ClickLater(Ui.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "editSimpleButton"));
                 });
                 ui.When<SettingsDialog>(dialog =>
@@ -121,8 +138,11 @@ namespace GaldeLiaTests
                 RS232.ShowConfigureDialog("help.chm", "RS232.html", existing);
 
                 ui.AssertDone();
-                Assert.Equal(new[] { "Are you sure you want to delete the machine '" + renamed + "'?" }, ui.Messages.ToArray());
+                Assert.Equal(2, ui.Messages.Count);
+                Assert.StartsWith("Error writing the machine configuration.", ui.Messages[0]);
+                Assert.Equal("Are you sure you want to delete the machine '" + renamed + "'?", ui.Messages[1]);
             }
+            System.IO.Directory.Delete(System.IO.Path.Combine(store, blocked + ".xml"));
 
             Assert.Contains(existing, RS232.Machines);
             Assert.DoesNotContain(renamed, RS232.Machines);
