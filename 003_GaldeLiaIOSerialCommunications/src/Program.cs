@@ -89,7 +89,15 @@ namespace GaldeLia.IO.SerialCommunications
                                 // by the discard can report it as an
                                 // OutputBufferDiscardedException, which the send loop swallows.
                                 SerialPort.OutBufferDiscarded = true;
-                                SerialPort.DiscardOutBuffer();
+                                try
+                                {
+                                    SerialPort.DiscardOutBuffer();
+                                }
+                                catch (InvalidOperationException)
+                                {
+                                    // The send loop has closed the port meanwhile, so there is
+                                    // nothing left to discard.
+                                }
                             }
                         }) { IsBackground = true };
                 cancelStartedThread.Start();
