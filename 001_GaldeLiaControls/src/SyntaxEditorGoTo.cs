@@ -72,7 +72,7 @@ namespace GaldeLia.Controls
             }
             catch (OverflowException)
             {
-                // A number too large for an int is out of range as well.
+                // A number beyond the range of an int is out of range as well.
             }
             // Reached when the text is a number outside 1 to Lines.Count.
             MessageBox.Show(ControlStrings.PleaseEnterNumberRange, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
