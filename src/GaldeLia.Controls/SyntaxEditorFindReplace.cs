@@ -189,27 +189,27 @@ namespace GaldeLia.Controls
 			this.wildCardsContextMenu = contextMenu;
 
 			MenuItem anyString = new MenuItem(ControlStrings.ZeroMoreCharacter);
-			anyString.Click += new EventHandler(menuItem1_Click);
+			anyString.Click += new EventHandler(anyString_Click);
 			contextMenu.MenuItems.Add(anyString);
 
 			MenuItem anyChar = new MenuItem(ControlStrings.AnySingleCharacter);
-			anyChar.Click += new EventHandler(menuItem2_Click);
+			anyChar.Click += new EventHandler(anyChar_Click);
 			contextMenu.MenuItems.Add(anyChar);
 
 			MenuItem anyDigit = new MenuItem(ControlStrings.AnySingleDigit);
-			anyDigit.Click += new EventHandler(menuItem3_Click);
+			anyDigit.Click += new EventHandler(anyDigit_Click);
 			contextMenu.MenuItems.Add(anyDigit);
 
 			MenuItem charInSet = new MenuItem(ControlStrings.AnyOneCharacterInSet);
-			charInSet.Click += new EventHandler(menuItem4_Click);
+			charInSet.Click += new EventHandler(charInSet_Click);
 			contextMenu.MenuItems.Add(charInSet);
 
 			MenuItem charNotInSet = new MenuItem(ControlStrings.AnyOneCharacterNotInSet);
-			charNotInSet.Click += new EventHandler(menuItem5_Click);
+			charNotInSet.Click += new EventHandler(charNotInSet_Click);
 			contextMenu.MenuItems.Add(charNotInSet);
 
 			MenuItem escapeSpecial = new MenuItem(ControlStrings.EscapeSpecialCharacter);
-			escapeSpecial.Click += new EventHandler(menuItem6_Click);
+			escapeSpecial.Click += new EventHandler(escapeSpecial_Click);
 			contextMenu.MenuItems.Add(escapeSpecial);
 
 			contextMenu.Show(wildCardsButton, new System.Drawing.Point(23, 0));
@@ -219,25 +219,25 @@ namespace GaldeLia.Controls
 		/// Setting SelectedText replaces the current selection in the find box, or inserts at the
 		/// caret when nothing is selected.
 		/// </summary>
-		private void menuItem1_Click(object sender, System.EventArgs e)
+		private void anyString_Click(object sender, System.EventArgs e)
 		{ findWhatTextEdit.SelectedText = "*"; }
 
-		private void menuItem2_Click(object sender, System.EventArgs e)
+		private void anyChar_Click(object sender, System.EventArgs e)
 		{ findWhatTextEdit.SelectedText = "?"; }
 
-		private void menuItem3_Click(object sender, System.EventArgs e)
+		private void anyDigit_Click(object sender, System.EventArgs e)
 		{ findWhatTextEdit.SelectedText = "#"; }
 
 		/// <summary>
 		/// The brackets are inserted empty for the user to fill in the set.
 		/// </summary>
-		private void menuItem4_Click(object sender, System.EventArgs e)
+		private void charInSet_Click(object sender, System.EventArgs e)
 		{ findWhatTextEdit.SelectedText = "[]"; }
 
-		private void menuItem5_Click(object sender, System.EventArgs e)
+		private void charNotInSet_Click(object sender, System.EventArgs e)
 		{ findWhatTextEdit.SelectedText = "[!]"; }
 
-		private void menuItem6_Click(object sender, System.EventArgs e)
+		private void escapeSpecial_Click(object sender, System.EventArgs e)
 		{ findWhatTextEdit.SelectedText = "\\"; }
 
 		private void closeSimpleButton_Click(object sender, System.EventArgs e)

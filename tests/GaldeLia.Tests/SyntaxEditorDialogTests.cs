@@ -153,8 +153,8 @@ namespace GaldeLiaTests
                 f.Check("useWildCardsCheckEdit", true);
                 Assert.True(wildCards.Enabled);
                 findWhat.Select(1, 0);
-                Ui.Call(f.Dialog, "menuItem3_Click", null, System.EventArgs.Empty);
-                Ui.Call(f.Dialog, "menuItem5_Click", null, System.EventArgs.Empty);
+                Ui.Call(f.Dialog, "anyDigit_Click", null, System.EventArgs.Empty);
+                Ui.Call(f.Dialog, "charNotInSet_Click", null, System.EventArgs.Empty);
                 Assert.Equal("G#[!]", findWhat.Text);
 
                 f.Click("closeSimpleButton");
