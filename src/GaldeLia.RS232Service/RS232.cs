@@ -755,7 +755,7 @@ namespace GaldeLia.RS232Service
                 {
                     // Warn the user.
                     if (MessageBox.Show(String.Format(System.Globalization.CultureInfo.CurrentCulture, 
-                        RS232ServiceStrings.KillProcess1, Environment.NewLine), 
+                        RS232ServiceStrings.KillExistingProcess, Environment.NewLine), 
                         Application.ProductName, MessageBoxButtons.YesNo, 
                         MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, 
                         0, HelpFileName, HelpNavigator.Topic, 
