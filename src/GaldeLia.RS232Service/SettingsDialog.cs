@@ -199,7 +199,7 @@ namespace GaldeLia.RS232Service
                 CultureInfo ci = new System.Globalization.CultureInfo("en-GB");
 
                 // The enum casts unbox SelectedItem and throw if it is null, so those lists need a
-                // selection when this runs. Retry is always passed as 0 here.
+                // selection when this runs. LineDelay is always passed as 0 here.
                 return new Configuration(
                     (string)this.portsComboBoxEdit.SelectedItem,           /* PortName */
                     (Handshake)this.handShakingComboBoxEdit.SelectedItem, /* Handshake */
@@ -215,7 +215,7 @@ namespace GaldeLia.RS232Service
                     this.sendSpacesCheckEdit.Checked,/* SendSpaces */
                     this.discardNullsCheckEdit.Checked,/* DiscardNulls */
                     this.ignoreLinesBeginingWithTextEdit.Text,/* IgnoreLinesBeginingWith */
-                    0, /* Retry */
+                    0, /* LineDelay */
                     this.startSendingFromMachineCheckEdit.Checked/* StartFromMachine */
                     );
             }
@@ -226,8 +226,8 @@ namespace GaldeLia.RS232Service
                 // culture before it is selected; for example a BaudRate of 19200 selects "19200".
                 CultureInfo ci = new System.Globalization.CultureInfo("en-GB");
 
-                // Retry is not read here, and the getter always rebuilds the value with a retry of
-                // 0, so a retry value set through this property is not kept.
+                // LineDelay is not read here, and the getter always rebuilds the value with a
+                // LineDelay of 0, so a line delay set through this property is not kept.
                 this.portsComboBoxEdit.SelectedItem = value.PortName;
                 this.baudRateComboBoxEdit.SelectedItem = value.BaudRate.ToString(ci);
                 this.handShakingComboBoxEdit.SelectedItem = value.Handshake;
