@@ -358,13 +358,12 @@ namespace GaldeLia.Controls.SlimDX
         /// </summary>
         private void SetBestDepthStencilFormat()
         {
-            Format adapterFormat, currentAdapterFormat;
+            Format adapterFormat;
             if (WDDMDriver)
             {
                 foreach (Format format in DepthStencilFormats)
                 {
-                    DisplayMode currentMode = Direct3DEx.Adapters[0].CurrentDisplayMode;
-                    adapterFormat = currentMode.Format;
+                    adapterFormat = Direct3DEx.Adapters[0].CurrentDisplayMode.Format;
                     if (Direct3DEx.CheckDeviceFormat(0, DeviceType.Hardware, adapterFormat, Usage.DepthStencil,
                         ResourceType.Surface, format))
                     {
@@ -381,12 +380,12 @@ namespace GaldeLia.Controls.SlimDX
             {
                 foreach (Format format in DepthStencilFormats)
                 {
-                    currentAdapterFormat = Direct3D.Adapters[0].CurrentDisplayMode.Format;
+                    adapterFormat = Direct3D.Adapters[0].CurrentDisplayMode.Format;
 
-                    if (Direct3D.CheckDeviceFormat(0, DeviceType.Hardware, currentAdapterFormat, Usage.DepthStencil,
+                    if (Direct3D.CheckDeviceFormat(0, DeviceType.Hardware, adapterFormat, Usage.DepthStencil,
                         ResourceType.Surface, format))
                     {
-                        if (Direct3D.CheckDepthStencilMatch(0, DeviceType.Hardware, currentAdapterFormat, currentAdapterFormat,
+                        if (Direct3D.CheckDepthStencilMatch(0, DeviceType.Hardware, adapterFormat, adapterFormat,
                             format))
                         {
                             BestDepthStencilFormat = format;
@@ -508,12 +507,11 @@ namespace GaldeLia.Controls.SlimDX
         public static VideoCardCheckResults VideoCardSettings()
         {
             CreateDirect3D();
-            Format adapterFormat, currentAdapterFormat;
+            Format adapterFormat;
 
             if (WDDMDriver)
             {
-                DisplayMode displayMode = Direct3DEx.Adapters[0].CurrentDisplayMode;
-                adapterFormat = displayMode.Format;
+                adapterFormat = Direct3DEx.Adapters[0].CurrentDisplayMode.Format;
 
                 if (!Direct3DEx.CheckDeviceType(0, DeviceType.Hardware, adapterFormat, adapterFormat, true))
                 {
@@ -534,19 +532,19 @@ namespace GaldeLia.Controls.SlimDX
             }
             else
             {
-                currentAdapterFormat = Direct3D.Adapters[0].CurrentDisplayMode.Format; 
+                adapterFormat = Direct3D.Adapters[0].CurrentDisplayMode.Format; 
 
-                if (!Direct3D.CheckDeviceType(0, DeviceType.Hardware, currentAdapterFormat, currentAdapterFormat, true))
+                if (!Direct3D.CheckDeviceType(0, DeviceType.Hardware, adapterFormat, adapterFormat, true))
                 {
                     return new VideoCardCheckResults(true, false, false);
                 }
 
-                if (currentAdapterFormat == AllowedDisplayFormats[0])
+                if (adapterFormat == AllowedDisplayFormats[0])
                 {
                     return new VideoCardCheckResults(false, false, true);
                 }
-                else if (currentAdapterFormat == AllowedDisplayFormats[1] ||
-                        currentAdapterFormat == AllowedDisplayFormats[2])
+                else if (adapterFormat == AllowedDisplayFormats[1] ||
+                        adapterFormat == AllowedDisplayFormats[2])
                 {
                     return new VideoCardCheckResults(false, true, false);
                 }

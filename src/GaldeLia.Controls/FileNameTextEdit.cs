@@ -40,14 +40,14 @@ namespace GaldeLia.Controls
             int j;
             // The invalid characters come from the running platform's file name rules. Path
             // separators are included, so a path is flagged as well as a bad name.
-            char[] ch = Path.GetInvalidFileNameChars();
+            char[] invalidCharacters = Path.GetInvalidFileNameChars();
             for (j = 0; j < Text.Length; j++)
             {
-                for (int i = 0; i < ch.Length; i++)
+                for (int i = 0; i < invalidCharacters.Length; i++)
                 {
-                    if (ch[i] == ((char)Text[j]))
+                    if (invalidCharacters[i] == Text[j])
                     {
-                        OnInvalidCharacterFound(ch[i]);
+                        OnInvalidCharacterFound(invalidCharacters[i]);
                         return;
                     }
                 }

@@ -203,7 +203,7 @@ namespace GaldeLia
             // 2.5 becomes 2 and 2.9999 becomes 3; with precision 0.001, 2.9999 counts as whole.
             // Values outside the Int32 range, and NaN, make Convert.ToInt32 throw
             // OverflowException instead of returning false.
-            return Equality(value, Convert.ToDouble(Convert.ToInt32(value)), precision);
+            return Equality(value, Convert.ToInt32(value), precision);
         }
         #endregion
 
@@ -235,7 +235,7 @@ namespace GaldeLia
         {
             // Masking the low bit works for negatives too: two's complement keeps bit 0 set for
             // odd values, so -3 gives 1 and counts as odd, where -3 % 2 would give -1.
-            return ((value) & 1) > 0;
+            return (value & 1) > 0;
         }
 
         /// <summary>
@@ -248,12 +248,11 @@ namespace GaldeLia
             double number;
             // A new CultureInfo is built on every call; the parse only needs its decimal point and
             // sign symbols.
-            var culureInfo = new CultureInfo("en-GB");
             // AllowDecimalPoint and AllowLeadingSign leave out thousands separators, exponents and
             // surrounding whitespace, so "1,000", "1e5" and " 5" all return false. The en-GB
             // culture fixes '.' as the decimal point whatever the machine's culture is, so "3,5"
             // is rejected everywhere. A null expression returns false rather than throwing.
-            return double.TryParse(expression, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, culureInfo, out number);
+            return double.TryParse(expression, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, new CultureInfo("en-GB"), out number);
         }
         #endregion
     }
