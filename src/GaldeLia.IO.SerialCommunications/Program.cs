@@ -443,7 +443,7 @@ namespace GaldeLia.IO.SerialCommunications
 
                 // args[0] must be present; with no arguments this throws and is reported through
                 // HandleException. Any other value opens the port and exits without a transfer.
-                if (args[0] == "SEND_TO_MACHINE")
+                if (args[0] == RS232.SEND_TO_MACHINE)
                 {
                     ncCode = File.ReadAllLines(Files.NcCode);
                     // The cancel watcher is started before sending so that a cancel can interrupt
@@ -451,7 +451,7 @@ namespace GaldeLia.IO.SerialCommunications
                     CancelSendToMachine();
                     SendToMachine();
                 }
-                else if (args[0] == "RECIEVE_FROM_MACHINE")
+                else if (args[0] == RS232.RECIEVE_FROM_MACHINE)
                 {
                     ReceiveFromMachine();
                 }

@@ -214,7 +214,7 @@ namespace GaldeLia.EventArgs
             {
             // Z values within 1e-08 of each other count as equal, so floating-point noise alone
             // does not turn a flat arc into a helix.
-            return ! Geometry.Equality (absoluteStartZPosition, absoluteEndZPosition, 1e-08);
+            return ! Geometry.Equality (absoluteStartZPosition, absoluteEndZPosition, Geometry.ZERO_MAX);
             }
         }
 
