@@ -167,16 +167,16 @@ namespace GaldeLia.RS232Service
                 {
                     //check whether the port listed in the machine file is valid - if not,
                     //alert the user
-                    var portDescriptions = new List<string>();
+                    var portNames = new List<string>();
                     // The saved port is checked against the port names the settings dialog offers.
-                    foreach (string str in dialog.portsComboBoxEdit.Properties.Items)
+                    foreach (string portName in dialog.portsComboBoxEdit.Properties.Items)
                     {
-                        portDescriptions.Add(str);
+                        portNames.Add(portName);
                     }
                     // List.Contains compares case-sensitively, so "com3" would not match "COM3". A
                     // missing port only sets an error marker; the dialog still opens so the user
                     // can pick another port.
-                    if (!portDescriptions.Contains(configuration.PortName))
+                    if (!portNames.Contains(configuration.PortName))
                     {
                         dialog.errorProvider.SetError(dialog.portsComboBoxEdit,
                           configuration.PortName + " is saved in the setting file but does not exist, choose correct port and click OK to save.");

@@ -505,7 +505,7 @@ namespace GaldeLia.RS232Service
             this.machineNameFileNameTextEdit.Size = new System.Drawing.Size(114, 20);
             this.machineNameFileNameTextEdit.TabIndex = 0;
             this.machineNameFileNameTextEdit.InvalidCharacterFound += new System.EventHandler<GaldeLia.Controls.InvalidCharacterFoundEventArgs>(this.machineNameFileNameTextEdit_InvalidCharacterFound);
-            this.machineNameFileNameTextEdit.Click += new System.EventHandler(this.MachineNameTextBox_Click);
+            this.machineNameFileNameTextEdit.Click += new System.EventHandler(this.machineNameFileNameTextEdit_Click);
             // 
             // stopBitsComboBoxEdit
             // 
@@ -1046,7 +1046,7 @@ namespace GaldeLia.RS232Service
         /// </summary>
         /// <param name="sender">Sender of the event</param>
         /// <param name="e">Event arguments</param>
-        private void MachineNameTextBox_Click(object sender, EventArgs e)
+        private void machineNameFileNameTextEdit_Click(object sender, EventArgs e)
         {
             // Clears every error icon the provider has set on the form, including the end-of-line
             // one, not just the machine name's.
