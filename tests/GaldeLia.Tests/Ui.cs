@@ -13,7 +13,7 @@ namespace GaldeLiaTests
 {
     /// <summary>
     /// Drives WinForms controls as a user would, and answers the modal windows (message boxes and
-    /// dialogs) that a job shows, from a timer on the test's own message loop.
+    /// dialogs) that the code under test shows, from a timer on the test's own message loop.
     /// </summary>
     internal sealed class Ui : IDisposable
     {
@@ -37,7 +37,7 @@ namespace GaldeLiaTests
                 }
                 catch (Exception exception)
                 {
-                    // A failed step ends the job: its windows close and the failure is kept for AssertDone.
+                    // A failed step ends the test: its windows close and the failure is kept for AssertDone.
                     failure = failure ?? exception;
                     CloseModalWindows();
                 }
